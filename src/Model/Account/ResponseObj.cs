@@ -1,0 +1,12 @@
+using System.Collections.Generic;
+
+namespace Callevex.Model.Account
+{
+    /// <summary>
+    /// Entity list; null, not empty, when the reply omits it.
+    /// </summary>
+    public class ResponseObj
+    {
+        public List<EntityCredentialObj> EntityCredentialObj { get; set; }
+    }
+}
