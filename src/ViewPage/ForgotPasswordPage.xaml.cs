@@ -1,15 +1,16 @@
 using Callevex.CustomHandler;
+using Callevex.ViewModel;
 
 namespace Callevex.ViewPage
 {
     public partial class ForgotPasswordPage : ContentPage
     {
-        /// <summary>
-        /// No BindingContext is set here; the XAML bindings need one assigned.
-        /// </summary>
+        ForgotPasswordViewModel forgotPasswordViewModel;
         public ForgotPasswordPage()
         {
             InitializeComponent();
+            forgotPasswordViewModel = new ForgotPasswordViewModel(Navigation);
+            BindingContext = forgotPasswordViewModel;
         }
     }
 }

@@ -108,7 +108,7 @@ namespace Callevex.ViewPage
                 return new ViewCell { View = frame };
             }
 
-            private static void AddField(Grid grid, int row, string caption, string path, bool mutedCaption = true, bool visible = true, BindingMode mode = BindingMode.Default)
+            internal static void AddField(Grid grid, int row, string caption, string path, bool mutedCaption = true, bool visible = true, BindingMode mode = BindingMode.Default)
             {
                 var captionLabel = new Label
                 {

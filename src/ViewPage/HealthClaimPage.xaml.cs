@@ -1,7 +1,17 @@
+using Callevex.ViewModel;
+
 namespace Callevex.ViewPage;
 
 public partial class HealthClaimPage : ContentPage
 {
+    HealthClaimViewModel healthClaimViewModel;
+    public HealthClaimPage()
+    {
+        InitializeComponent();
+        healthClaimViewModel = new HealthClaimViewModel(Navigation);
+        BindingContext = healthClaimViewModel;
+    }
+
     private void InitializeComponent()
     {
         NavigationPage.SetHasNavigationBar(this, false);
@@ -133,7 +143,7 @@ public partial class HealthClaimPage : ContentPage
         motorClaimsView.SetBinding(VisualElement.IsVisibleProperty, "IsMotor");
         motorClaimsView.SetBinding(ItemsView.ItemsSourceProperty, "MotorClaims");
         motorClaimsView.BackgroundColor = Color.FromArgb("#CECECE");
-        motorClaimsView.ItemTemplate = new DataTemplate(CreateMotorClaimItem);
+        motorClaimsView.ItemTemplate = new DataTemplate(new bt().LoadDataTemplate);
         mainGrid.Children.Add(motorClaimsView);
 
         // No claim notice
@@ -254,5 +264,71 @@ public partial class HealthClaimPage : ContentPage
         rootGrid.Children.Add(processingGrid);
 
         Content = rootGrid;
+    }
+
+    private object CreateHealthClaimItem()
+    {
+        var grid = new Grid
+        {
+            Margin = new Thickness(15, 0),
+            ColumnSpacing = 0,
+            RowSpacing = 0
+        };
+        grid.RowDefinitions.Add(new RowDefinition(new GridLength(45)));
+        grid.RowDefinitions.Add(new RowDefinition(new GridLength(1)));
+        for (int i = 0; i < 8; i++)
+        {
+            grid.RowDefinitions.Add(new RowDefinition(new GridLength(35)));
+        }
+        grid.ColumnDefinitions.Add(new ColumnDefinition(GridLength.Star));
+        grid.ColumnDefinitions.Add(new ColumnDefinition(GridLength.Star));
+
+        var icon = new Image
+        {
+            Source = ImageSource.FromFile("hospitalNEW.png"),
+            WidthRequest = 30,
+            HeightRequest = 30,
+            HorizontalOptions = LayoutOptions.Start,
+            VerticalOptions = LayoutOptions.Center
+        };
+        grid.Children.Add(icon);
+
+        var title = new Label
+        {
+            Text = "Claim Detail",
+            HorizontalOptions = LayoutOptions.Start,
+            VerticalOptions = LayoutOptions.CenterAndExpand
+        };
+        title.SetDynamicResource(VisualElement.StyleProperty, "policydetailLabel");
+        Grid.SetColumn(title, 1);
+        grid.Children.Add(title);
+
+        var separator = new BoxView
+        {
+            HeightRequest = 1,
+            VerticalOptions = LayoutOptions.End,
+            BackgroundColor = Colors.LightGray
+        };
+        Grid.SetColumnSpan(separator, 2);
+        Grid.SetRow(separator, 1);
+        grid.Children.Add(separator);
+
+        bt.AddField(grid, 2, "Product Name", "Product_Nm");
+        bt.AddField(grid, 3, "Claim Type Name", "ClaimType_Nm");
+        bt.AddField(grid, 4, "Intermediary", "Intermediary_Nm");
+        bt.AddField(grid, 5, "Intimation Mode", "Intimation_Mode");
+        bt.AddField(grid, 6, "Status", "Status_Nm");
+        bt.AddField(grid, 7, "Estimated Amount", "Estimated_Amt");
+        bt.AddField(grid, 8, "Loss", "Loss_Nm");
+        bt.AddField(grid, 9, "Client Name", "Client_Nm");
+
+        return new Frame
+        {
+            BackgroundColor = Colors.White,
+            Padding = new Thickness(0),
+            HasShadow = true,
+            Margin = new Thickness(5),
+            Content = grid
+        };
     }
 }

@@ -6,9 +6,12 @@ namespace Callevex.ViewPage;
 
 public partial class HospitalsPage : ContentPage
 {
+    HospitalsViewModel hospitalsViewModel;
     public HospitalsPage()
 	{
 		InitializeComponent();
+        hospitalsViewModel = new HospitalsViewModel(Navigation);
+        BindingContext = hospitalsViewModel;
 	}
 
     private object LoadHospitalTemplate()

@@ -11,6 +11,9 @@ namespace Callevex.ViewPage;
 
 [XamlFilePath("ViewPage\\HospitalsPage.xaml")]
 public partial class HospitalsPage : ContentPage {
+	private HospitalsPage hospitaldetail;
+	private global::Microsoft.Maui.Controls.Label Doctor_Details;
+
 	[MemberNotNull("hospitaldetail")]
 	[MemberNotNull("Doctor_Details")]
 	[GeneratedCode("Microsoft.Maui.Controls.SourceGen", "1.0.0.0")]
@@ -101,7 +104,7 @@ public partial class HospitalsPage : ContentPage {
 					new global::Microsoft.Maui.Controls.ColumnDefinition{Width = global::Microsoft.Maui.GridLength.Star},
 				}}, 1, 0),
 				Cell(new global::Microsoft.Maui.Controls.ScrollView{Content = 
-					Bound(Bound(new global::Microsoft.Maui.Controls.ListView{RowHeight = 600, SeparatorVisibility = SeparatorVisibility.None, ItemTemplate = new global::Microsoft.Maui.Controls.DataTemplate(LoadDataTemplate)},
+					Bound(Bound(new global::Microsoft.Maui.Controls.ListView{RowHeight = 600, SeparatorVisibility = SeparatorVisibility.None, ItemTemplate = new global::Microsoft.Maui.Controls.DataTemplate(LoadHospitalTemplate)},
 						global::Microsoft.Maui.Controls.VisualElement.IsVisibleProperty, "IsListVisible"),
 						global::Microsoft.Maui.Controls.ListView.ItemsSourceProperty, "Hospital", global::Microsoft.Maui.Controls.BindingMode.TwoWay)}, 2, 0),
 				Cell(new global::Microsoft.Maui.Controls.Grid{RowSpacing = 0, ColumnSpacing = 0, BackgroundColor = new global::Microsoft.Maui.Graphics.Color(0f, 0.6862745f, 0.47843137f, 1f), HorizontalOptions = global::Microsoft.Maui.Controls.LayoutOptions.FillAndExpand, VerticalOptions = global::Microsoft.Maui.Controls.LayoutOptions.FillAndExpand, Padding = new global::Microsoft.Maui.Thickness(0.0),

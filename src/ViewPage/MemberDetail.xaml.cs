@@ -1,5 +1,4 @@
 using Callevex.Model;
-using Callevex.View;
 using Callevex.ViewModel.Client;
 using Microsoft.Maui.Controls.Internals;
 namespace Callevex.ViewPage;
@@ -7,10 +6,13 @@ namespace Callevex.ViewPage;
 public partial class MemberDetail : ContentPage
 {
     MemberDetail memberpage;
+    MemberDetailViewModel memberDetailViewModel;
 
     public MemberDetail()
 	{
 		InitializeComponent();
+        memberDetailViewModel = new MemberDetailViewModel(Navigation);
+        BindingContext = memberDetailViewModel;
     }
 
     private void InitializeComponent()
@@ -171,6 +173,52 @@ public partial class MemberDetail : ContentPage
         rootGrid.Children.Add(altFooterGrid);
 
         Content = rootGrid;
+    }
+
+    private object LoadHealthRiskTemplate()
+    {
+        var grid = new Grid
+        {
+            Margin = new Thickness(15, 10),
+            ColumnSpacing = 0,
+            RowSpacing = 5
+        };
+        grid.ColumnDefinitions.Add(new ColumnDefinition { Width = GridLength.Star });
+        grid.ColumnDefinitions.Add(new ColumnDefinition { Width = GridLength.Star });
+        for (int i = 0; i < 3; i++)
+            grid.RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
+
+        AddMemberField(grid, 0, "Member Name", "Member_Nm");
+        AddMemberField(grid, 1, "Relation", "Relation_Nm");
+        AddMemberField(grid, 2, "Age", "Age");
+
+        var tap = new TapGestureRecognizer();
+        tap.SetBinding(TapGestureRecognizer.CommandProperty, new Binding("BindingContext.MemberBenifitCommand", source: memberpage));
+        tap.SetBinding(TapGestureRecognizer.CommandParameterProperty, new Binding("."));
+        grid.GestureRecognizers.Add(tap);
+
+        return new Frame
+        {
+            BackgroundColor = Colors.White,
+            Padding = new Thickness(0),
+            HasShadow = true,
+            Margin = new Thickness(5),
+            Content = grid
+        };
+    }
+
+    private static void AddMemberField(Grid grid, int row, string caption, string path)
+    {
+        var captionLabel = new Label { Text = caption };
+        captionLabel.SetDynamicResource(StyleProperty, "lbl");
+        Grid.SetRow(captionLabel, row);
+        grid.Children.Add(captionLabel);
+
+        var valueLabel = new Label { TextColor = Colors.Black };
+        valueLabel.SetBinding(Label.TextProperty, path);
+        Grid.SetRow(valueLabel, row);
+        Grid.SetColumn(valueLabel, 1);
+        grid.Children.Add(valueLabel);
     }
 
     private static TapGestureRecognizer CreateFooterTap(string parameter)

@@ -223,4 +223,47 @@ public partial class MotorGaragePage : ContentPage
 			return tap;
 		}
 	}
+
+	private static object LoadDataTemplate()
+	{
+		var grid = new Grid
+		{
+			BackgroundColor = Colors.White,
+			Margin = new Thickness(20, 5),
+			RowSpacing = 5,
+			ColumnDefinitions =
+			{
+				new ColumnDefinition { Width = GridLength.Star },
+				new ColumnDefinition { Width = GridLength.Star }
+			}
+		};
+		var fields = new[]
+		{
+			("Garage Name", "Name"),
+			("Address", "Address"),
+			("Area", "Area"),
+			("Email", "Email1"),
+			("PhoneNo1", "PhoneNo1"),
+			("Mobile1", "Mobile1")
+		};
+		for (int i = 0; i < fields.Length; i++)
+		{
+			grid.RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
+			var caption = new Label { Text = fields[i].Item1, FontSize = 14, TextColor = Color.FromRgb(29, 29, 29) };
+			Grid.SetRow(caption, i);
+			grid.Children.Add(caption);
+
+			var value = new Label { FontSize = 14, TextColor = Color.FromRgb(29, 29, 29) };
+			value.SetBinding(Label.TextProperty, fields[i].Item2);
+			Grid.SetRow(value, i);
+			Grid.SetColumn(value, 1);
+			grid.Children.Add(value);
+		}
+
+		return new ViewCell
+		{
+			IsEnabled = false,
+			View = grid
+		};
+	}
 }

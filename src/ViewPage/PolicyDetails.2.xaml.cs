@@ -3,16 +3,15 @@ using Microsoft.Maui;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Graphics;
 
-using Callevex.HelperCls;
-using Callevex.Interface;
-using Callevex.Views;
+using Callevex.Model.policy;
+using Callevex.ViewModel;
 
 namespace Callevex.ViewPage;
 
 [XamlCompilation(XamlCompilationOptions.Compile)]
 public partial class PolicyDetails : ContentPage
 {
-	public PolicyDetails(List<Polices> policies)
+	public PolicyDetails(List<HealthPoliciesObj> policies)
 	{
 		InitializeComponent();
 

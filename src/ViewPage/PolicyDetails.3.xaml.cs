@@ -1,4 +1,3 @@
-using Callevex.Database;
 using Callevex.Model;
 using Callevex.ViewModel;
 using System.Runtime;
@@ -9,15 +8,6 @@ namespace Callevex.ViewPage;
 
 public partial class PolicyDetails : ContentPage
 {
-    public PolicyDetails()
-    {
-        InitializeComponent();
-
-        this.BindingContext = new CustomerHomeViewModel(new PopupService(), new CPNInquiryRenewalModel());
-
-
-    }
-
     // Card shown for each policy in the list.
     private View CreateVehicleDetailsView()
     {

@@ -1,12 +1,12 @@
-using Callevex.Models;
 using Callevex.Services;
-using Callevex.ViewModels;
 using Microsoft.Maui.Controls.Internals;
 
 namespace Callevex.ViewPage;
 
 public partial class PolicyDetails : ContentPage
 {
+    private PolicyDetails Policy;
+
     public PolicyDetails()
     {
         InitializeComponent();
@@ -106,7 +106,7 @@ public partial class PolicyDetails : ContentPage
         var healthPolicyList = new CollectionView
         {
             BackgroundColor = Colors.White,
-            ItemTemplate = new DataTemplate(LoadHealthPolicyTemplate)
+            ItemTemplate = CreatePolicyTemplate()
         };
         Grid.SetRow(healthPolicyList, 1);
         healthPolicyList.SetBinding(VisualElement.IsVisibleProperty, "IsHealth");
@@ -117,7 +117,7 @@ public partial class PolicyDetails : ContentPage
         var motorRiskList = new CollectionView
         {
             BackgroundColor = greyColor,
-            ItemTemplate = new DataTemplate(LoadMotorRiskTemplate)
+            ItemTemplate = new DataTemplate(CreateVehicleDetailsView)
         };
         Grid.SetRow(motorRiskList, 1);
         motorRiskList.SetBinding(VisualElement.IsVisibleProperty, "IsMotor");

@@ -1,4 +1,5 @@
 using Callevex.Converters;
+using Callevex.Model.policy;
 using Callevex.ViewModel;
 using Microsoft.Maui;
 using Microsoft.Maui.Controls;
@@ -19,7 +20,7 @@ public partial class PolicyListPage : ContentPage
 
 		InitializeComponent();
 
-		if (DataPasser.DataPassObject is Models.InsuranceCompany SelectCompany)
+		if (DataPasser.DataPassObject is Model.Account.EntityCredentialObj SelectCompany)
 		{
 			ViewModel = viewModel;
 			ViewModel.SelectedCompany = SelectCompany;
@@ -254,6 +255,75 @@ public partial class PolicyListPage : ContentPage
 		rootGrid.Children.Add(mainGrid);
 		rootGrid.Children.Add(processingOverlay);
 		Content = rootGrid;
+	}
+
+	private object LoadDataTemplate()
+	{
+		var card = new Grid
+		{
+			Padding = new Thickness(10),
+			ColumnSpacing = 10,
+			ColumnDefinitions =
+			{
+				new ColumnDefinition(new GridLength(50)),
+				new ColumnDefinition(GridLength.Star)
+			},
+			RowDefinitions =
+			{
+				new RowDefinition(GridLength.Auto),
+				new RowDefinition(GridLength.Auto),
+				new RowDefinition(GridLength.Auto)
+			}
+		};
+		var icon = new Image
+		{
+			HorizontalOptions = LayoutOptions.Center,
+			VerticalOptions = LayoutOptions.Center,
+			WidthRequest = 40,
+			HeightRequest = 40
+		};
+		icon.SetBinding(Image.SourceProperty, new Binding("Product_Nm", converter: (IValueConverter)Resources["ProducrConverter"]));
+		Grid.SetRowSpan(icon, 3);
+		card.Children.Add(icon);
+		card.Children.Add(CreateCardLabel("Product_Nm", 0, FontAttributes.Bold));
+		card.Children.Add(CreateCardLabel("Policy_No", 1, FontAttributes.None));
+		card.Children.Add(CreateCardLabel("Period", 2, FontAttributes.None));
+
+		var tap = new TapGestureRecognizer();
+		tap.SetBinding(TapGestureRecognizer.CommandProperty, new Binding("BindingContext.PolicySelectedCommand", source: Policylst));
+		tap.SetBinding(TapGestureRecognizer.CommandParameterProperty, new Binding("."));
+		card.GestureRecognizers.Add(tap);
+
+		return new Frame
+		{
+			BackgroundColor = Colors.White,
+			Padding = new Thickness(0),
+			HasShadow = true,
+			Margin = new Thickness(10, 5),
+			Content = card
+		};
+	}
+
+	private static Label CreateCardLabel(string path, int row, FontAttributes attributes)
+	{
+		var label = new Label
+		{
+			TextColor = Color.FromArgb("#474e61"),
+			FontAttributes = attributes,
+			VerticalOptions = LayoutOptions.Center
+		};
+		label.SetBinding(Label.TextProperty, path);
+		Grid.SetRow(label, row);
+		Grid.SetColumn(label, 1);
+		return label;
+	}
+
+	private Task SetResult(HealthPoliciesObj policy)
+	{
+		if (ViewModel.IsComeFromPolicy)
+			return Navigation.PushAsync(new PolicyDetails(new List<HealthPoliciesObj> { policy }));
+		DataPasser.DataPassObject = policy;
+		return ViewModel.OpenAsync(new HealthClaimPage());
 	}
 
 	private static Image CreateHeaderIcon(string source, int column, string commandPath)

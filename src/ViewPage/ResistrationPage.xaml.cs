@@ -1,5 +1,3 @@
-using CommunityToolkit.Maui.Alerts;
-using Callevex.Models;
 using Callevex.ViewModel;
 
 namespace Callevex.ViewPage;

@@ -8,5 +8,7 @@ namespace Callevex.Model.Account
     public class ResponseObj
     {
         public List<EntityCredentialObj> EntityCredentialObj { get; set; }
+        public ClientDetailObj ClientDetailObj { get; set; }
+        public List<string> Notifications { get; set; }
     }
 }
