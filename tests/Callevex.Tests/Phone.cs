@@ -47,16 +47,26 @@ public sealed class Phone : IAsyncDisposable
     /// </summary>
     public Task<string> RunAsync(params string[] steps)
     {
-        return RunAppAsync(server.Urls.First() + "/", steps);
+        return RunAppAsync(server.Urls.First() + "/", new Steps(steps, this));
     }
 
-    public static async Task<string> RunAppAsync(string apiUrl, params string[] steps)
+    public static Task<string> RunAppAsync(string apiUrl, params string[] steps)
+    {
+        return RunAppAsync(apiUrl, new Steps(steps, null));
+    }
+
+    private static async Task<string> RunAppAsync(string apiUrl, TextReader steps)
     {
         Environment.SetEnvironmentVariable("CALLEVEX_API_URL", apiUrl);
         var output = new StringWriter();
-        await new PhoneHost(new StringReader(string.Join("\n", steps)), output).RunAsync();
+        await new PhoneHost(steps, output).RunAsync();
         return output.ToString();
     }
+
+    /// <summary>
+    /// The temporary password of the last mail the server sent.
+    /// </summary>
+    public string TemporaryPassword => Mail.ToString().TrimEnd().Split(' ')[^1];
 
     /// <summary>
     /// The last screen printed.
@@ -64,6 +74,26 @@ public sealed class Phone : IAsyncDisposable
     public static string Screen(string output)
     {
         return output[output.LastIndexOf("=== ")..];
+    }
+
+    /// <summary>
+    /// The steps, read one at a time; "{temporary}" in a step is the temporary password mailed so far.
+    /// </summary>
+    private class Steps : TextReader
+    {
+        private readonly Queue<string> steps;
+        private readonly Phone phone;
+
+        public Steps(string[] steps, Phone phone)
+        {
+            this.steps = new Queue<string>(steps);
+            this.phone = phone;
+        }
+
+        public override string ReadLine()
+        {
+            return steps.TryDequeue(out var step) ? step.Replace("{temporary}", phone?.TemporaryPassword) : null;
+        }
     }
 
     public async ValueTask DisposeAsync()
