@@ -8,8 +8,10 @@ public class AccountTests
         await using var phone = await Phone.StartAsync();
         var screen = Phone.Screen(await phone.RunAsync(Phone.Login));
         Assert.StartsWith("=== CustomerHomePage ===", screen);
-        Assert.Contains("Harbor Health Insurance", screen);
-        Assert.Contains("Sunrise General Insurance", screen);
+        Assert.Contains("row 1\n  Harbor Health Insurance\n  button POLICY\n  button CLAIMS\n", screen);
+        Assert.Contains("row 2\n  Sunrise General Insurance\n  button POLICY\n  button CLAIMS\n", screen);
+        Assert.Contains("button GARAGES\n", screen);
+        Assert.Contains("EMERGENCY [tap]", screen);
     }
 
     [Fact]
