@@ -16,15 +16,12 @@ namespace Callevex.Services
 
         public static Task<T> GetAsync<T>(string path)
         {
-            return SendAsync<T>(new HttpRequestMessage(HttpMethod.Get, new Uri(new Uri(BaseAddress), path)));
+            return SendAsync<T>(HttpMethod.Get, path, null);
         }
 
         public static Task<T> PostAsync<T>(string path, object body)
         {
-            return SendAsync<T>(new HttpRequestMessage(HttpMethod.Post, new Uri(new Uri(BaseAddress), path))
-            {
-                Content = new StringContent(JsonConvert.SerializeObject(body), Encoding.UTF8, "application/json")
-            });
+            return SendAsync<T>(HttpMethod.Post, path, new StringContent(JsonConvert.SerializeObject(body), Encoding.UTF8, "application/json"));
         }
 
         public static Task<T> UploadAsync<T>(string path, string policyNo, Stream file, string fileName)
@@ -34,11 +31,12 @@ namespace Callevex.Services
                 { new StringContent(policyNo), "Policy_No" },
                 { new StreamContent(file), "file", fileName }
             };
-            return SendAsync<T>(new HttpRequestMessage(HttpMethod.Post, new Uri(new Uri(BaseAddress), path)) { Content = content });
+            return SendAsync<T>(HttpMethod.Post, path, content);
         }
 
-        private static async Task<T> SendAsync<T>(HttpRequestMessage request)
+        private static async Task<T> SendAsync<T>(HttpMethod method, string path, HttpContent content)
         {
+            using var request = new HttpRequestMessage(method, new Uri(new Uri(BaseAddress), path)) { Content = content };
             using var response = await client.SendAsync(request);
             var reply = JObject.Parse(await response.Content.ReadAsStringAsync());
             if (reply["ErrorObj"] is JArray errors && errors.Count > 0)
