@@ -143,7 +143,7 @@ public partial class HealthClaimPage : ContentPage
         motorClaimsView.SetBinding(VisualElement.IsVisibleProperty, "IsMotor");
         motorClaimsView.SetBinding(ItemsView.ItemsSourceProperty, "MotorClaims");
         motorClaimsView.BackgroundColor = Color.FromArgb("#CECECE");
-        motorClaimsView.ItemTemplate = new DataTemplate(new bt().LoadDataTemplate);
+        motorClaimsView.ItemTemplate = new DataTemplate(() => ((ViewCell)new bt().LoadDataTemplate()).View);
         mainGrid.Children.Add(motorClaimsView);
 
         // No claim notice

@@ -169,7 +169,8 @@ public class PhoneHost : IPlatformApplication, IFilePicker, IFontNamedSizeServic
         {
             shown.Add(new ShownElement(depth, $"row {++number}", null, list, null, null));
             var content = template.CreateContent();
-            var row = content is ViewCell cell ? cell.View : (View)content;
+            // as on the phone: a ListView's template makes a ViewCell, a CollectionView's a View
+            var row = list is ListView ? ((ViewCell)content).View : (View)content;
             row.BindingContext = item;
             row.Parent = list;
             Walk(row, depth + 1, null, shown);
