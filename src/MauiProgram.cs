@@ -1,4 +1,5 @@
 using Callevex.Services;
+using Microsoft.Maui.Storage;
 
 namespace Callevex
 {
@@ -9,6 +10,8 @@ namespace Callevex
             ApiService.BaseAddress = Environment.GetEnvironmentVariable("CALLEVEX_API_URL") ?? "http://localhost:5080/";
             var builder = MauiApp.CreateBuilder();
             builder.UseMauiApp<App>();
+            // the phone's own picker, which Upload doc takes from the app's services
+            builder.Services.AddSingleton(FilePicker.Default);
             return builder.Build();
         }
     }
