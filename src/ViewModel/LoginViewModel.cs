@@ -47,6 +47,7 @@ namespace Callevex.ViewModel
             if (reply == null)
                 return;
             ClientCode = User_Nm;
+            Password = null;
             await Navigation.PushAsync(new CustomerHomePage(new CustomerHomeViewModel(reply.ResponseObj?.EntityCredentialObj ?? new())));
         }
 

@@ -56,10 +56,12 @@ public class PolicyTests
         await using var phone = await Phone.StartAsync();
         var output = await phone.RunAsync(Phone.Login.Concat(new[]
         {
-            "tap POLICY", "tap Notification_Bell.png", "tap powerOff.png", "No", "tap powerOff.png", "Yes"
+            "tap POLICY", "tap Notification_Bell.png", "tap powerOff.png", "No", "tap powerOff.png", "Yes", "tap LOGIN"
         }).ToArray());
         Assert.Contains("ALERT Callevex: Policy HP-1001 renews on 31/03/2027.\nClaim on MP-2001 is under survey.\n=== PolicyListPage ===", output);
         Assert.Contains("> No\n=== PolicyListPage ===", output);
+        // the logged-out client's password is gone: LOGIN alone does not log it in again
+        Assert.Contains("> tap LOGIN\nALERT Callevex: Please enter Client Code and Password.", output);
         Assert.StartsWith("=== LoginPage ===", Phone.Screen(output));
 
         output = await phone.RunAsync("type Client Code = CL1003", "type Password = neha@123", "tap LOGIN", "tap Notification_Bell.png");
