@@ -6,9 +6,9 @@ namespace Callevex.ViewPage
 {
     public partial class HealthClaimPage : ContentPage
     {
-        private sealed partial class bt
+        private sealed partial class MotorClaimTemplate
         {
-            private static readonly Color CaptionColor = new Color(0.43137255f, 0.5019608f, 0.5529412f, 1f);
+            private static readonly Color CaptionColor = Color.FromRgb(110, 128, 141);
 
             internal object LoadDataTemplate()
             {

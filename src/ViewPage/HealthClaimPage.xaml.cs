@@ -143,7 +143,7 @@ public partial class HealthClaimPage : ContentPage
         motorClaimsView.SetBinding(VisualElement.IsVisibleProperty, "IsMotor");
         motorClaimsView.SetBinding(ItemsView.ItemsSourceProperty, "MotorClaims");
         motorClaimsView.BackgroundColor = Color.FromArgb("#CECECE");
-        motorClaimsView.ItemTemplate = new DataTemplate(() => ((ViewCell)new bt().LoadDataTemplate()).View);
+        motorClaimsView.ItemTemplate = new DataTemplate(() => ((ViewCell)new MotorClaimTemplate().LoadDataTemplate()).View);
         mainGrid.Children.Add(motorClaimsView);
 
         // No claim notice
@@ -313,14 +313,14 @@ public partial class HealthClaimPage : ContentPage
         Grid.SetRow(separator, 1);
         grid.Children.Add(separator);
 
-        bt.AddField(grid, 2, "Product Name", "Product_Nm");
-        bt.AddField(grid, 3, "Claim Type Name", "ClaimType_Nm");
-        bt.AddField(grid, 4, "Intermediary", "Intermediary_Nm");
-        bt.AddField(grid, 5, "Intimation Mode", "Intimation_Mode");
-        bt.AddField(grid, 6, "Status", "Status_Nm");
-        bt.AddField(grid, 7, "Estimated Amount", "Estimated_Amt");
-        bt.AddField(grid, 8, "Loss", "Loss_Nm");
-        bt.AddField(grid, 9, "Client Name", "Client_Nm");
+        MotorClaimTemplate.AddField(grid, 2, "Product Name", "Product_Nm");
+        MotorClaimTemplate.AddField(grid, 3, "Claim Type Name", "ClaimType_Nm");
+        MotorClaimTemplate.AddField(grid, 4, "Intermediary", "Intermediary_Nm");
+        MotorClaimTemplate.AddField(grid, 5, "Intimation Mode", "Intimation_Mode");
+        MotorClaimTemplate.AddField(grid, 6, "Status", "Status_Nm");
+        MotorClaimTemplate.AddField(grid, 7, "Estimated Amount", "Estimated_Amt");
+        MotorClaimTemplate.AddField(grid, 8, "Loss", "Loss_Nm");
+        MotorClaimTemplate.AddField(grid, 9, "Client Name", "Client_Nm");
 
         return new Frame
         {
