@@ -102,7 +102,7 @@ public partial class PolicyDetails : ContentPage
 
 			var uploadButton = new Button
 			{
-				BackgroundColor = new Color(0f, 0.6862745f, 0.47843137f, 1f),
+				BackgroundColor = Color.FromRgb(0, 175, 122),
 				TextColor = Colors.White,
 				HorizontalOptions = LayoutOptions.Center,
 				TextTransform = TextTransform.None,

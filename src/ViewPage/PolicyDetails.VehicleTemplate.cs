@@ -8,11 +8,9 @@ namespace Callevex.ViewPage;
 
 public partial class PolicyDetails : ContentPage
 {
-    // Card shown for each policy in the list.
+    // Card shown for each vehicle of a motor policy.
     private View CreateVehicleDetailsView()
     {
-        var policy = FindByName("Policy");
-
         var grid = new Grid
         {
             Margin = new Thickness(15, 0),
@@ -27,7 +25,7 @@ public partial class PolicyDetails : ContentPage
         grid.ColumnDefinitions.Add(new ColumnDefinition(GridLength.Star));
 
         var tap = new TapGestureRecognizer();
-        tap.SetBinding(TapGestureRecognizer.CommandProperty, new Binding("BindingContext.MemberDetailCommand", source: policy));
+        tap.SetBinding(TapGestureRecognizer.CommandProperty, new Binding("BindingContext.MemberDetailCommand", source: Policy));
         tap.SetBinding(TapGestureRecognizer.CommandParameterProperty, new Binding("Policy_Id"));
         grid.GestureRecognizers.Add(tap);
 
@@ -93,7 +91,7 @@ public partial class PolicyDetails : ContentPage
             Padding = new Thickness(20, 0),
             HorizontalOptions = LayoutOptions.Center,
         };
-        uploadButton.SetBinding(Button.CommandProperty, new Binding("BindingContext.UploadDocCommand", source: policy));
+        uploadButton.SetBinding(Button.CommandProperty, new Binding("BindingContext.UploadDocCommand", source: Policy));
         uploadButton.SetBinding(Button.CommandParameterProperty, new Binding("Policy_No"));
         grid.Add(uploadButton, 1, 10);
 
