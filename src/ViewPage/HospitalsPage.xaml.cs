@@ -3,35 +3,30 @@ using Callevex.ViewModel;
 using Microsoft.Maui;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Controls.Internals;
-using Microsoft.Maui.Controls.Xaml;
-using System.CodeDom.Compiler;
 using System.Diagnostics.CodeAnalysis;
 
 namespace Callevex.ViewPage;
 
-[XamlFilePath("ViewPage\\HospitalsPage.xaml")]
 public partial class HospitalsPage : ContentPage {
 	private HospitalsPage hospitaldetail;
 	private global::Microsoft.Maui.Controls.Label Doctor_Details;
 
 	[MemberNotNull("hospitaldetail")]
 	[MemberNotNull("Doctor_Details")]
-	[GeneratedCode("Microsoft.Maui.Controls.SourceGen", "1.0.0.0")]
 	private void InitializeComponent() {
-		var hospitals = this;
-		INameScope scope = NameScope.GetNameScope(hospitals) ?? new global::Microsoft.Maui.Controls.Internals.NameScope();
-		NameScope.SetNameScope(hospitals, scope);
-		scope.RegisterName("hospitaldetail", hospitals);
-		if (hospitals.StyleId is null)
-			hospitals.StyleId = "hospitaldetail";
-		var doctor_Details = new global::Microsoft.Maui.Controls.Label{TextColor = new global::Microsoft.Maui.Graphics.Color(0.2784314f, 0.2784314f, 0.2784314f, 1f), HorizontalOptions = global::Microsoft.Maui.Controls.LayoutOptions.StartAndExpand, VerticalOptions = global::Microsoft.Maui.Controls.LayoutOptions.Center, Margin = new global::Microsoft.Maui.Thickness(0.0, -5.0, 0.0, 5.0)};
+		INameScope scope = NameScope.GetNameScope(this) ?? new global::Microsoft.Maui.Controls.Internals.NameScope();
+		NameScope.SetNameScope(this, scope);
+		scope.RegisterName("hospitaldetail", this);
+		if (StyleId is null)
+			StyleId = "hospitaldetail";
+		var doctor_Details = new global::Microsoft.Maui.Controls.Label{TextColor = global::Microsoft.Maui.Graphics.Color.FromArgb("#474747"), HorizontalOptions = global::Microsoft.Maui.Controls.LayoutOptions.StartAndExpand, VerticalOptions = global::Microsoft.Maui.Controls.LayoutOptions.Center, Margin = new global::Microsoft.Maui.Thickness(0.0, -5.0, 0.0, 5.0)};
 		scope.RegisterName("Doctor_Details", doctor_Details);
 		if (doctor_Details.StyleId is null)
 			doctor_Details.StyleId = "Doctor_Details";
-		hospitaldetail = hospitals;
+		hospitaldetail = this;
 		Doctor_Details = doctor_Details;
-		hospitals.SetValue(global::Microsoft.Maui.Controls.NavigationPage.HasNavigationBarProperty, false);
-		hospitals.SetValue(global::Microsoft.Maui.Controls.Page.TitleProperty, "HospitalsPage");
+		SetValue(global::Microsoft.Maui.Controls.NavigationPage.HasNavigationBarProperty, false);
+		SetValue(global::Microsoft.Maui.Controls.Page.TitleProperty, "HospitalsPage");
 		doctor_Details.SetBinding(global::Microsoft.Maui.Controls.Label.TextProperty, "Heading");
 		global::Microsoft.Maui.Controls.Grid.SetColumn(doctor_Details, 1);
 		doctor_Details.FontSize = global::Microsoft.Maui.Controls.Device.GetNamedSize(NamedSize.Medium, doctor_Details.GetType());
@@ -53,7 +48,7 @@ public partial class HospitalsPage : ContentPage {
 			},
 			Children = 
 			{
-				new global::Microsoft.Maui.Controls.Grid{VerticalOptions = global::Microsoft.Maui.Controls.LayoutOptions.Fill, BackgroundColor = new global::Microsoft.Maui.Graphics.Color(0f, 0.6862745f, 0.47843137f, 1f), HorizontalOptions = global::Microsoft.Maui.Controls.LayoutOptions.FillAndExpand,
+				new global::Microsoft.Maui.Controls.Grid{VerticalOptions = global::Microsoft.Maui.Controls.LayoutOptions.Fill, BackgroundColor = global::Microsoft.Maui.Graphics.Color.FromArgb("#00AF7A"), HorizontalOptions = global::Microsoft.Maui.Controls.LayoutOptions.FillAndExpand,
 				Children = 
 				{
 					new global::Microsoft.Maui.Controls.Grid{
@@ -90,7 +85,7 @@ public partial class HospitalsPage : ContentPage {
 				Cell(new global::Microsoft.Maui.Controls.Grid{Children = 
 				{
 					hospitalImage,
-					Bound(Cell(new global::Microsoft.Maui.Controls.Label{TextColor = new global::Microsoft.Maui.Graphics.Color(0.1764706f, 0.1254902f, 0.5254902f, 1f), FontSize = 20.0, FontAttributes = FontAttributes.Bold, VerticalOptions = global::Microsoft.Maui.Controls.LayoutOptions.Center, Margin = new global::Microsoft.Maui.Thickness(10.0, 5.0, 0.0, 5.0)}, 0, 1), global::Microsoft.Maui.Controls.Label.TextProperty, "Hospital[0].Name"),
+					Bound(Cell(new global::Microsoft.Maui.Controls.Label{TextColor = global::Microsoft.Maui.Graphics.Color.FromArgb("#2D2086"), FontSize = 20.0, FontAttributes = FontAttributes.Bold, VerticalOptions = global::Microsoft.Maui.Controls.LayoutOptions.Center, Margin = new global::Microsoft.Maui.Thickness(10.0, 5.0, 0.0, 5.0)}, 0, 1), global::Microsoft.Maui.Controls.Label.TextProperty, "Hospital[0].Name"),
 					divider
 				},
 				RowDefinitions = 
@@ -107,7 +102,7 @@ public partial class HospitalsPage : ContentPage {
 					Bound(Bound(new global::Microsoft.Maui.Controls.ListView{RowHeight = 600, SeparatorVisibility = SeparatorVisibility.None, ItemTemplate = new global::Microsoft.Maui.Controls.DataTemplate(LoadHospitalTemplate)},
 						global::Microsoft.Maui.Controls.VisualElement.IsVisibleProperty, "IsListVisible"),
 						global::Microsoft.Maui.Controls.ListView.ItemsSourceProperty, "Hospital", global::Microsoft.Maui.Controls.BindingMode.TwoWay)}, 2, 0),
-				Cell(new global::Microsoft.Maui.Controls.Grid{RowSpacing = 0, ColumnSpacing = 0, BackgroundColor = new global::Microsoft.Maui.Graphics.Color(0f, 0.6862745f, 0.47843137f, 1f), HorizontalOptions = global::Microsoft.Maui.Controls.LayoutOptions.FillAndExpand, VerticalOptions = global::Microsoft.Maui.Controls.LayoutOptions.FillAndExpand, Padding = new global::Microsoft.Maui.Thickness(0.0),
+				Cell(new global::Microsoft.Maui.Controls.Grid{RowSpacing = 0, ColumnSpacing = 0, BackgroundColor = global::Microsoft.Maui.Graphics.Color.FromArgb("#00AF7A"), HorizontalOptions = global::Microsoft.Maui.Controls.LayoutOptions.FillAndExpand, VerticalOptions = global::Microsoft.Maui.Controls.LayoutOptions.FillAndExpand, Padding = new global::Microsoft.Maui.Thickness(0.0),
 				ColumnDefinitions = 
 				{
 					new global::Microsoft.Maui.Controls.ColumnDefinition{Width = global::Microsoft.Maui.GridLength.Star},
@@ -167,7 +162,7 @@ public partial class HospitalsPage : ContentPage {
 						Bound(new global::Microsoft.Maui.Controls.TapGestureRecognizer{CommandParameter = "EMERGENCY"}, global::Microsoft.Maui.Controls.TapGestureRecognizer.CommandProperty, "FooterCommand")
 					}}, 1, 3)
 				}}, 3, 0),
-				Cell(new global::Microsoft.Maui.Controls.Grid{IsVisible = false, BackgroundColor = new global::Microsoft.Maui.Graphics.Color(0.05882353f, 0.16862746f, 0.49803922f, 1f),
+				Cell(new global::Microsoft.Maui.Controls.Grid{IsVisible = false, BackgroundColor = global::Microsoft.Maui.Graphics.Color.FromArgb("#0F2B7F"),
 				    ColumnDefinitions = 
 				    {
 					    new global::Microsoft.Maui.Controls.ColumnDefinition{Width = global::Microsoft.Maui.GridLength.Star},
@@ -229,7 +224,7 @@ public partial class HospitalsPage : ContentPage {
 				    }}, 3, 0)
 			}
 		};
-		hospitals.SetValue(global::Microsoft.Maui.Controls.ContentPage.ContentProperty, root);
+		SetValue(global::Microsoft.Maui.Controls.ContentPage.ContentProperty, root);
 
 		static T Bound<T>(T target, global::Microsoft.Maui.Controls.BindableProperty property, string path, global::Microsoft.Maui.Controls.BindingMode mode = global::Microsoft.Maui.Controls.BindingMode.Default) where T : global::Microsoft.Maui.Controls.BindableObject {
 			target.SetBinding(property, new global::Microsoft.Maui.Controls.Binding(path, mode));
